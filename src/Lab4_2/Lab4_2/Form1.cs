@@ -174,7 +174,7 @@ namespace Tao_test
 
 			Gl.glEnable(Gl.GL_BLEND);
 			Gl.glBlendFunc(Gl.GL_SRC_ALPHA, Gl.GL_ONE_MINUS_SRC_ALPHA);
-			Gl.glDepthMask(Gl.GL_FALSE);
+			Gl.glDepthMask(false);
 			Gl.glColor4f(0f, 0f, 0f, 0.2f);
 
 			//трубка
@@ -540,7 +540,7 @@ namespace Tao_test
 				Gl.glVertex3f((float)(x2 / 2), (79 + dhg), (float)(z2 / 2));
 			}
 			Gl.glEnd();
-			Gl.glDepthMask(Gl.GL_TRUE);
+			Gl.glDepthMask(true);
 			Gl.glDisable(Gl.GL_BLEND);
 
 
@@ -554,7 +554,7 @@ namespace Tao_test
 			c1=(float)Math.Sqrt(2);
 			Gl.glEnable(Gl.GL_BLEND);
 			Gl.glBlendFunc(Gl.GL_SRC_ALPHA, Gl.GL_ONE_MINUS_SRC_ALPHA);
-			Gl.glDepthMask(Gl.GL_FALSE);
+			Gl.glDepthMask(false);
 
 			Gl.glColor4f(0,0,0, 0.1f);
 			dpsi = (float)(2.0 * pi / (float)(rings));
@@ -733,7 +733,7 @@ namespace Tao_test
 				Gl.glEnd();
 			}
 			Gl.glDisable(Gl.GL_BLEND);
-			Gl.glDepthMask(Gl.GL_TRUE);
+			Gl.glDepthMask(true);
 		
 		}
 
@@ -767,7 +767,7 @@ namespace Tao_test
 			Gl.glEnd();
 		
 			Gl.glDisable(Gl.GL_BLEND);
-			Gl.glDepthMask(Gl.GL_TRUE);
+			Gl.glDepthMask(true);
 		}
 
 		public void DrawShadowsVint()
@@ -780,7 +780,7 @@ namespace Tao_test
 			
 			Gl.glEnable(Gl.GL_BLEND);
 			Gl.glBlendFunc(Gl.GL_SRC_ALPHA, Gl.GL_ONE_MINUS_SRC_ALPHA);
-			Gl.glDepthMask(Gl.GL_FALSE);
+			Gl.glDepthMask(false);
 			Gl.glColor4f(0, 0, 0, 0.4f);
 			Gl.glRotatef(povorot, 0, 0, 1);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
@@ -834,7 +834,7 @@ namespace Tao_test
 				Gl.glVertex3f(v, u, 0);
 			}
 			Gl.glEnd();
-			Gl.glDepthMask(Gl.GL_TRUE);
+			Gl.glDepthMask(true);
 			Gl.glDisable(Gl.GL_BLEND);
 
 
@@ -1224,7 +1224,7 @@ namespace Tao_test
 			Gl.glEnable(Gl.GL_BLEND);
 			Gl.glEnable(Gl.GL_LIGHTING);
 			Gl.glBlendFunc(Gl.GL_SRC_ALPHA, Gl.GL_ONE_MINUS_SRC_ALPHA);
-			Gl.glDepthMask(Gl.GL_FALSE);
+			Gl.glDepthMask(false);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			Gl.glColor4f(0.5f, 0.6f, 1f, 1.0f);
 			double v, u, k1, k2, v1, u1, x, y, z, vOrigin;
@@ -1336,7 +1336,7 @@ namespace Tao_test
 			}
 			Gl.glEnd();
 			Gl.glDisable(Gl.GL_BLEND);
-			Gl.glDepthMask(Gl.GL_TRUE);
+			Gl.glDepthMask(true);
 		}
 		void BalonVnutr()
 		{
@@ -1711,7 +1711,7 @@ namespace Tao_test
 			Gl.glTexCoord2f(1, 1);
 			Gl.glVertex3f(-53, 20, -6.99f);
 			Gl.glEnd();
-			Gl.glDepthMask(Gl.GL_FALSE);
+			Gl.glDepthMask(false);
 			Gl.glDisable(Gl.GL_LIGHTING);
 			Gl.glDisable(Gl.GL_TEXTURE_2D);
 		}
@@ -1726,7 +1726,7 @@ namespace Tao_test
 
 			Gl.glEnable(Gl.GL_BLEND);
 			Gl.glBlendFunc(Gl.GL_SRC_ALPHA, Gl.GL_ONE_MINUS_SRC_ALPHA);
-			Gl.glDepthMask(Gl.GL_FALSE);
+			Gl.glDepthMask(false);
 			//голубая труба
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			Gl.glColor4f(0.5f, 0.6f, 1, 0.3f);
@@ -1783,7 +1783,7 @@ namespace Tao_test
 
 
 			Gl.glEnable(Gl.GL_BLEND);
-			Gl.glDepthMask(Gl.GL_TRUE);
+			Gl.glDepthMask(true);
 			Gl.glDisable(Gl.GL_BLEND);
 
 
@@ -2238,7 +2238,7 @@ namespace Tao_test
 
 			Gl.glEnable(Gl.GL_BLEND);
 			Gl.glBlendFunc(Gl.GL_SRC_ALPHA, Gl.GL_ONE_MINUS_SRC_ALPHA);
-			Gl.glDepthMask(Gl.GL_FALSE);
+			Gl.glDepthMask(false);
 			Gl.glEnable(Gl.GL_LIGHTING);
 			Gl.glColor4f(0f, 0f, 0.5f, 0.2f);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
@@ -2393,7 +2393,7 @@ namespace Tao_test
 			}
 			Gl.glEnd();
 			Gl.glDisable(Gl.GL_TEXTURE_2D);
-			Gl.glDepthMask(Gl.GL_TRUE);
+			Gl.glDepthMask(true);
 			Gl.glDisable(Gl.GL_LIGHTING);
 			vint(0);
 		}
