@@ -1,0 +1,112 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Tao.OpenGl;
+using WindowsFormsApplication1;
+using Xunit;
+
+namespace Lab4_2.Tests
+{
+	[Collection("Form1")]
+	public class ProgramTests
+	{
+		readonly Form1Fixture lab;
+
+		public ProgramTests(Form1Fixture lab)
+		{
+			this.lab = lab;
+			if (!lab.Form.IsDisposed)
+				lab.Click("button5");
+		}
+
+		[Fact]
+		public void StartShowsTheCoverThenTheScene()
+		{
+			PictureBox cover = lab.Get<PictureBox>("pictureBox2");
+			Assert.True(lab.Run(() => cover.Visible && lab.Form.Controls.GetChildIndex(cover) == 0));
+			lab.Raise(cover, "OnClick", EventArgs.Empty);
+			Assert.False(lab.Run(() => cover.Visible));
+
+			lab.Frames(1);
+			byte[] background = lab.Pixel(2, lab.Get<Control>("OpenGlwindow").Height - 2);
+			Assert.InRange(background[0], 127, 128);
+			Assert.InRange(background[1], 178, 179);
+			Assert.Equal(255, background[2]);
+		}
+
+		[Fact]
+		public void ResizeRedrawsAtTheNewSize()
+		{
+			Control view = lab.Get<Control>("OpenGlwindow");
+			Size size = lab.Run(() => lab.Form.Size);
+			Size before = lab.Run(() => view.Size);
+			try
+			{
+				lab.Run(() => lab.Form.Size = new Size(size.Width + 100, size.Height + 60));
+				Assert.Equal(new Size(before.Width + 100, before.Height + 60), lab.Run(() => view.Size));
+				float[] viewport = null;
+				for (int wait = 0; wait < 100; wait++)
+				{
+					Thread.Sleep(50);
+					viewport = lab.GlFloats(Gl.GL_VIEWPORT, 4);
+					if (viewport[2] == view.Width && viewport[3] == view.Height)
+						break;
+				}
+				Assert.Equal(new float[] { 0, 0, view.Width, view.Height }, viewport);
+			}
+			finally
+			{
+				lab.Run(() => lab.Form.Size = size);
+			}
+		}
+
+		[Fact]
+		public void TableButtonOpensTheTableThatComputesGamma()
+		{
+			lab.Click("button3");
+			Form2 table = lab.Get<Form2>("gystogramm");
+			Assert.True(lab.Run(() => table.Visible));
+			DataGridView grid = (DataGridView)table.Controls["dataGridView1"];
+			string[,] readings = { { "15", "6" }, { "15", "" }, { "15", "шесть" }, { "15", "15" } };
+			object[] gammas = lab.Run(() =>
+			{
+				object[] values = new object[readings.GetLength(0)];
+				for (int row = 0; row < values.Length; row++)
+				{
+					grid.Rows.Add();
+					grid.Rows[row].Cells[0].Value = readings[row, 0];
+					grid.Rows[row].Cells[1].Value = readings[row, 1];
+					values[row] = grid.Rows[row].Cells[2].Value;
+				}
+				return values;
+			});
+			Assert.Equal(15.0 / 9.0, (double)gammas[0], 9);
+			Assert.Equal(new object[] { null, null, null }, new[] { gammas[1], gammas[2], gammas[3] });
+
+			lab.Click("button3");
+			Assert.True(lab.Run(() => table.IsDisposed));
+		}
+
+		[Fact]
+		public void HelpFileIsAPdfInTheOutputFolder()
+		{
+			byte[] start = new byte[4];
+			using (FileStream help = File.OpenRead("about.pdf"))
+				help.Read(start, 0, start.Length);
+			Assert.Equal("%PDF", Encoding.ASCII.GetString(start));
+		}
+
+		[Fact]
+		[Trait("Job", "Exit")]
+		public void ExitClosesTheProgram()
+		{
+			lab.Run(() => lab.Get<ToolStripMenuItem>("выходToolStripMenuItem").PerformClick());
+			for (int wait = 0; wait < 100 && !lab.Form.IsDisposed; wait++)
+				Thread.Sleep(50);
+			Assert.True(lab.Form.IsDisposed);
+		}
+	}
+}
