@@ -18,8 +18,7 @@ namespace Lab4_2.Tests
 		public ProgramTests(Form1Fixture lab)
 		{
 			this.lab = lab;
-			if (!lab.Form.IsDisposed)
-				lab.Click("button5");
+			lab.Click("button5");
 		}
 
 		[Fact]
