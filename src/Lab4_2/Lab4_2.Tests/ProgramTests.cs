@@ -1,10 +1,13 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Tao.OpenGl;
+using Tao_test;
 using WindowsFormsApplication1;
 using Xunit;
 
@@ -14,6 +17,15 @@ namespace Lab4_2.Tests
 	public class ProgramTests
 	{
 		readonly Form1Fixture lab;
+
+		[StructLayout(LayoutKind.Sequential)]
+		struct MallInfo2
+		{
+			public UIntPtr arena, ordblks, smblks, hblks, hblkhd, usmblks, fsmblks, uordblks, fordblks, keepcost;
+		}
+
+		[DllImport("libc")]
+		static extern MallInfo2 mallinfo2();
 
 		public ProgramTests(Form1Fixture lab)
 		{
@@ -34,6 +46,33 @@ namespace Lab4_2.Tests
 			Assert.InRange(background[0], 127, 128);
 			Assert.InRange(background[1], 178, 179);
 			Assert.Equal(255, background[2]);
+		}
+
+		// Each frame loads the textures from their files about ten times: the native memory in use
+		// stays level only when each loaded bitmap is disposed, not left to a garbage collection
+		// (a batch that a collection ran through is tried again).
+		[Fact]
+		public void LoadingTheTexturesLeavesNoBitmapBehind()
+		{
+			MethodInfo load = typeof(Form1).GetMethod("LoadTextureIndex", BindingFlags.NonPublic | BindingFlags.Instance);
+			lab.Frames(1);
+			long grew;
+			int collections, tries = 0;
+			do
+			{
+				GC.Collect();
+				GC.WaitForPendingFinalizers();
+				collections = GC.CollectionCount(0);
+				long before = (long)mallinfo2().uordblks;
+				lab.Run(() =>
+				{
+					for (int i = 0; i < 2000; i++)
+						load.Invoke(lab.Form, new object[] { 1 + i % 5 });
+				});
+				grew = (long)mallinfo2().uordblks - before;
+			}
+			while (GC.CollectionCount(0) != collections && ++tries < 10);
+			Assert.InRange(grew, long.MinValue, 256 << 10);
 		}
 
 		[Fact]

@@ -856,6 +856,7 @@ namespace Tao_test
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MIN_FILTER, Gl.GL_LINEAR);
 					Gl.glTexImage2D(Gl.GL_TEXTURE_2D, 0, Gl.GL_RGB8, texImage.Width, texImage.Height, 0, Gl.GL_BGR, Gl.GL_UNSIGNED_BYTE, data.Scan0);// Создаем текстуру
 					texImage.UnlockBits(data);
+					texImage.Dispose();
 					break;
 				case 2:
 
@@ -868,6 +869,7 @@ namespace Tao_test
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);                 // Устанавливаем параметры фильтра
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MIN_FILTER, Gl.GL_LINEAR);
 					texImage.UnlockBits(data);
+					texImage.Dispose();
 					break;
 				case 3:
 
@@ -880,6 +882,7 @@ namespace Tao_test
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);                 // Устанавливаем параметры фильтра
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MIN_FILTER, Gl.GL_LINEAR);
 					texImage.UnlockBits(data);
+					texImage.Dispose();
 					break;
 				case 4:
 
@@ -892,6 +895,7 @@ namespace Tao_test
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);                 // Устанавливаем параметры фильтра
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MIN_FILTER, Gl.GL_LINEAR);
 					texImage.UnlockBits(data);
+					texImage.Dispose();
 					break;
 				case 5:
 
@@ -904,6 +908,7 @@ namespace Tao_test
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);                 // Устанавливаем параметры фильтра
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MIN_FILTER, Gl.GL_LINEAR);
 					texImage.UnlockBits(data);
+					texImage.Dispose();
 
 					break;
 			}	// конец switch			
