@@ -549,7 +549,7 @@ namespace Tao_test
 		void ism_trub(float r, float R, int nsides, int rings,int u)
 		{
 			int i, j;
-			float phi,  psi,  dpsi, dphi, s, sisp, lisp, prevSisp, prevLisp, x1, x2, y2, tmpy, c1;
+			float phi,  psi,  dpsi, dphi, s, cosPhi, sinPhi, prevCosPhi, prevSinPhi, x1, x2, y2, tmpy, c1;
 			float y,l;
 			c1=(float)Math.Sqrt(2);
 			Gl.glEnable(Gl.GL_BLEND);
@@ -560,8 +560,8 @@ namespace Tao_test
 			dpsi = (float)(2.0 * pi / (float)(rings));
 			dphi = (float)(2.0 * pi / (float)(nsides));
 			psi = 0.0f;
-			prevSisp = 1.0f;
-			prevLisp = 0.0f;
+			prevCosPhi = 1.0f;
+			prevSinPhi = 0.0f;
 			if (u == 0)
 			{
 				Gl.glColor4f(0, 0, 0, 0.2f);
@@ -571,8 +571,8 @@ namespace Tao_test
 				for (i = rings - 1; i >= rings/2; i--)
 				{
 					phi = psi + dpsi;
-					sisp = (float)Math.Cos(phi);
-					lisp = (float)Math.Sin(phi);
+					cosPhi = (float)Math.Cos(phi);
+					sinPhi = (float)Math.Sin(phi);
 					s = 0.0f;
 
 					for (j = nsides; j >= 0; j--)
@@ -582,15 +582,15 @@ namespace Tao_test
 						y=  (float)(Math.Sin(s));
 						l=(R + r * x1);
 
-						Gl.glNormal3f(sisp * x1, -lisp * x1, y);
-						Gl.glVertex3f((float)sisp * l -58, (float)-lisp * l + 30, (float)(r * y) + 6.9f);
+						Gl.glNormal3f(cosPhi * x1, -sinPhi * x1, y);
+						Gl.glVertex3f(cosPhi * l -58, -sinPhi * l + 30, r * y + 6.9f);
 						
-						Gl.glNormal3f((float)prevSisp * x1, (float)-prevLisp * x1, y);
-						Gl.glVertex3f((float)prevSisp * l - 58, -(float)prevLisp * l + 30, (float)(r * y) + 6.9f);
+						Gl.glNormal3f(prevCosPhi * x1, -prevSinPhi * x1, y);
+						Gl.glVertex3f(prevCosPhi * l - 58, -prevSinPhi * l + 30, r * y + 6.9f);
 					}
 					psi = phi;
-					prevSisp = sisp;
-					prevLisp = lisp;
+					prevCosPhi = cosPhi;
+					prevSinPhi = sinPhi;
 
 				}
 				Gl.glEnd();
@@ -707,8 +707,8 @@ namespace Tao_test
 				for (i = rings - 1; i >= rings / 2; i--)
 				{
 					phi = psi + dpsi;
-					sisp = (float)Math.Cos(phi);
-					lisp = (float)Math.Sin(phi);
+					cosPhi = (float)Math.Cos(phi);
+					sinPhi = (float)Math.Sin(phi);
 					s = 0.0f;
 
 					for (j = nsides; j >= 0; j--)
@@ -717,17 +717,17 @@ namespace Tao_test
 						x1 = (float)(Math.Cos(s));
 						y = (float)(Math.Sin(s));
 						l = (R + r * x1);
-						if (-lisp * l + 10 < 8.5f)
+						if (-sinPhi * l + 10 < 8.5f)
 						{
 
-							Gl.glVertex3f((float)sisp * l - 58, (float)-lisp * l + 10, (float)(r * y));
+							Gl.glVertex3f(cosPhi * l - 58, -sinPhi * l + 10, r * y);
 
-							Gl.glVertex3f((float)prevSisp * l - 58, (float)-prevLisp * l + 10, (float)(r * y));
+							Gl.glVertex3f(prevCosPhi * l - 58, -prevSinPhi * l + 10, r * y);
 						}
 					}
 					psi = phi;
-					prevSisp = sisp;
-					prevLisp = lisp;
+					prevCosPhi = cosPhi;
+					prevSinPhi = sinPhi;
 
 				}
 				Gl.glEnd();
@@ -962,7 +962,7 @@ namespace Tao_test
 		void doughnut(float r, float R, int nsides, int rings)
 		{
 			int i, j;
-			float phi, dphi, psi, dpsi, s, sisp, lisp, prevSisp, prevLisp;
+			float phi, dphi, psi, dpsi, s, cosPhi, sinPhi, prevCosPhi, prevSinPhi;
 
 
 			Gl.glEnable(Gl.GL_BLEND);
@@ -979,14 +979,14 @@ namespace Tao_test
 			dpsi = (float)(2.0 * pi / (float)(rings));     //Находим шаг для psi
 			dphi = (float)(2.0 * pi / (float)(nsides));    //Находим шаг для phi
 			psi = 0.0f;
-			prevSisp = 1.0f;
-			prevLisp = 0.0f;
+			prevCosPhi = 1.0f;
+			prevSinPhi = 0.0f;
 			
 			for (i = rings - 1; i >= rings/2; i--)
 			{
 				phi = psi + dpsi;            //Вычисляем внешний контур
-				sisp = (float)Math.Cos(phi);
-				lisp = (float)Math.Sin(phi);
+				cosPhi = (float)Math.Cos(phi);
+				sinPhi = (float)Math.Sin(phi);
 				Gl.glBegin(Gl.GL_QUAD_STRIP);
 				s = 0.0f;
 				for (j = nsides; j >= 0; j--)
@@ -994,19 +994,19 @@ namespace Tao_test
 					s += dphi;
 					float x  = (float)Math.Cos(s);
 					float y  = (float)Math.Sin(s);
-					float LaterToCentr = R + r * x;
+					float distanceToCenter = R + r * x;
 
-					Gl.glNormal3f(sisp * x, -lisp * x, y);
-					Gl.glVertex3f(sisp * LaterToCentr - 58, -lisp * LaterToCentr + 20, r * y);    //рисуем вершину
+					Gl.glNormal3f(cosPhi * x, -sinPhi * x, y);
+					Gl.glVertex3f(cosPhi * distanceToCenter - 58, -sinPhi * distanceToCenter + 20, r * y);    //рисуем вершину
 
-					Gl.glNormal3f(prevSisp * x, -prevLisp * x, y);
-					Gl.glVertex3f(prevSisp * LaterToCentr - 58, -prevLisp * LaterToCentr + 20, r * y);    //еще вершину
+					Gl.glNormal3f(prevCosPhi * x, -prevSinPhi * x, y);
+					Gl.glVertex3f(prevCosPhi * distanceToCenter - 58, -prevSinPhi * distanceToCenter + 20, r * y);    //еще вершину
 
 				}
 				psi = phi;
 
-				prevSisp = sisp;
-				prevLisp = lisp;
+				prevCosPhi = cosPhi;
+				prevSinPhi = sinPhi;
 				Gl.glEnd();
 			}
 			Gl.glDisable(Gl.GL_BLEND);
@@ -1014,7 +1014,7 @@ namespace Tao_test
 		void doughnutWater(float r, float R, int nsides, int rings)
 		{
 			int i, j;
-			float phi, dphi, psi, dpsi, s, sisp, lisp, prevSisp, prevLisp;
+			float phi, dphi, psi, dpsi, s, cosPhi, sinPhi, prevCosPhi, prevSinPhi;
 
 
 			Gl.glEnable(Gl.GL_BLEND);
@@ -1025,14 +1025,14 @@ namespace Tao_test
 			dpsi = (float)(2.0 * pi / (float)(rings));     //Находим шаг для psi
 			dphi = (float)(2.0 * pi / (float)(nsides));    //Находим шаг для phi
 			psi = 0.0f;
-			prevSisp = 1.0f;
-			prevLisp = 0.0f;
+			prevCosPhi = 1.0f;
+			prevSinPhi = 0.0f;
 
 			for (i = rings - 1; i >= rings / 2; i--)
 			{
 				phi = psi + dpsi;            //Вычисляем внешний контур
-				sisp = (float)Math.Cos(phi);
-				lisp = (float)Math.Sin(phi);
+				cosPhi = (float)Math.Cos(phi);
+				sinPhi = (float)Math.Sin(phi);
 				Gl.glBegin(Gl.GL_QUAD_STRIP);
 				s = 0.0f;
 				for (j = nsides; j >= 0; j--)
@@ -1040,19 +1040,19 @@ namespace Tao_test
 					s += dphi;
 					float x = (float)Math.Cos(s);
 					float y = (float)Math.Sin(s);
-					float LaterToCentr = R + r * x;
+					float distanceToCenter = R + r * x;
 
-					Gl.glNormal3f(sisp * x, -lisp * x, y);
-					Gl.glVertex3f(sisp * LaterToCentr - 58, -lisp * LaterToCentr + 20, r * y);    //рисуем вершину
+					Gl.glNormal3f(cosPhi * x, -sinPhi * x, y);
+					Gl.glVertex3f(cosPhi * distanceToCenter - 58, -sinPhi * distanceToCenter + 20, r * y);    //рисуем вершину
 
-					Gl.glNormal3f(prevSisp * x, -prevLisp * x, y);
-					Gl.glVertex3f(prevSisp * LaterToCentr - 58, -prevLisp * LaterToCentr + 20, r * y);    //еще вершину
+					Gl.glNormal3f(prevCosPhi * x, -prevSinPhi * x, y);
+					Gl.glVertex3f(prevCosPhi * distanceToCenter - 58, -prevSinPhi * distanceToCenter + 20, r * y);    //еще вершину
 
 				}
 				psi = phi;
 
-				prevSisp = sisp;
-				prevLisp = lisp;
+				prevCosPhi = cosPhi;
+				prevSinPhi = sinPhi;
 				Gl.glEnd();
 			}
 			Gl.glDisable(Gl.GL_BLEND);
