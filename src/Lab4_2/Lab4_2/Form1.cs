@@ -773,7 +773,7 @@ namespace Tao_test
 		public void DrawShadowsVint()
 		{
 
-			float vOrigin = 0, uOrigin,  u,v,x,y,z1,z2;
+			float angle, u, v, x, y;
 			Gl.glTranslatef(51, 25,  5);
 			CreateShadowMatrix(ShadowMatrixVint, planeNormalVint);  //вычисляем матрицу
 			Gl.glMultMatrixf(ShadowMatrixVint);
@@ -784,39 +784,39 @@ namespace Tao_test
 			Gl.glColor4f(0, 0, 0, 0.4f);
 			Gl.glRotatef(povorot, 0, 0, 1);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			for (uOrigin = 0; uOrigin <= pi * 2.0; uOrigin += (float)(pi / 20.0))
+			for (angle = 0; angle <= pi * 2.0; angle += (float)(pi / 20.0))
 			{
-				v = (float)(7 * Math.Cos(uOrigin));
-				u = (float)(7 * Math.Sin(uOrigin));
-				x = (float)(4 * Math.Cos(uOrigin));
-				y = (float)(4 * Math.Sin(uOrigin));
+				v = (float)(7 * Math.Cos(angle));
+				u = (float)(7 * Math.Sin(angle));
+				x = (float)(4 * Math.Cos(angle));
+				y = (float)(4 * Math.Sin(angle));
 				Gl.glVertex3f(v, u, 6);
 				Gl.glVertex3f(x, y, 6);
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			for (uOrigin = (float)0.25268; uOrigin >= -0.25268f; uOrigin -= (float)0.083644)
+			for (angle = 0.25268f; angle >= -0.25268f; angle -= 0.083644f)
 			{
-				x = (float)(4 * Math.Cos(uOrigin));
-				y = (float)(4 * Math.Sin(uOrigin));
+				x = (float)(4 * Math.Cos(angle));
+				y = (float)(4 * Math.Sin(angle));
 				Gl.glVertex3f(x, y, 6);
 				Gl.glVertex3f(-x, y, 6);
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			for (uOrigin = (float)0.25268; uOrigin >= -0.25268f; uOrigin -= (float)0.083644)
+			for (angle = 0.25268f; angle >= -0.25268f; angle -= 0.083644f)
 			{
-				x = (float)(4 * Math.Cos(uOrigin + pi / 2));
-				y = (float)(4 * Math.Sin(uOrigin + pi / 2));
+				x = (float)(4 * Math.Cos(angle + pi / 2));
+				y = (float)(4 * Math.Sin(angle + pi / 2));
 				Gl.glVertex3f(x, y, 6);
 				Gl.glVertex3f(x, 1, 6);
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			for (uOrigin = (float)0.25268; uOrigin >= -0.25268f; uOrigin -= (float)0.083644)
+			for (angle = 0.25268f; angle >= -0.25268f; angle -= 0.083644f)
 			{
-				x = (float)(4 * Math.Cos(uOrigin + pi / 2));
-				y = (float)(4 * Math.Sin(uOrigin + pi / 2));
+				x = (float)(4 * Math.Cos(angle + pi / 2));
+				y = (float)(4 * Math.Sin(angle + pi / 2));
 				Gl.glVertex3f(x, -y, 6);
 				Gl.glVertex3f(x, -1, 6);
 			}
@@ -826,10 +826,10 @@ namespace Tao_test
 			//4 сторона цилендра
 			Gl.glColor4f(0, 0, 0, 0.2f);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			for (uOrigin = 0; uOrigin <= pi * 2.0; uOrigin += (float)(pi / 20.0))
+			for (angle = 0; angle <= pi * 2.0; angle += (float)(pi / 20.0))
 			{
-				v = (float)(Math.Cos(uOrigin));
-				u = (float)(Math.Sin(uOrigin));
+				v = (float)(Math.Cos(angle));
+				u = (float)(Math.Sin(angle));
 				Gl.glVertex3f(v, u, 4);
 				Gl.glVertex3f(v, u, 0);
 			}
@@ -1059,7 +1059,7 @@ namespace Tao_test
 		}
 		private void vint(int enter)
 		{
-			float vOrigin = 0, uOrigin, u, v, x, y, z1, z2;
+			float angle, u, v, x, y;
 			Gl.glPushMatrix();
 			Gl.glTranslatef(51, 25, 5);
 			LoadTextureIndex(1);
@@ -1070,13 +1070,13 @@ namespace Tao_test
 			Gl.glEnable(Gl.GL_LIGHTING);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 
-			for (uOrigin = 0; uOrigin <= pi * 2.0; uOrigin += (float)(pi / 20.0))
+			for (angle = 0; angle <= pi * 2.0; angle += (float)(pi / 20.0))
 			{
 
-				v = (float)(7 * Math.Cos(uOrigin));
-				u = (float)(7 * Math.Sin(uOrigin));
-				x = (float)(4 * Math.Cos(uOrigin));
-				y = (float)(4 * Math.Sin(uOrigin));
+				v = (float)(7 * Math.Cos(angle));
+				u = (float)(7 * Math.Sin(angle));
+				x = (float)(4 * Math.Cos(angle));
+				y = (float)(4 * Math.Sin(angle));
 				Gl.glNormal3f(0, 0, 1);
 				Gl.glTexCoord2f(0, 0);
 				Gl.glVertex3f(v, u, 6);
@@ -1088,13 +1088,13 @@ namespace Tao_test
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			for (uOrigin = 0; uOrigin <= pi * 2.0; uOrigin += (float)(pi / 20.0))
+			for (angle = 0; angle <= pi * 2.0; angle += (float)(pi / 20.0))
 			{
 
-				v = (float)(7 * Math.Cos(uOrigin));
-				u = (float)(7 * Math.Sin(uOrigin));
-				x = (float)(4 * Math.Cos(uOrigin));
-				y = (float)(4 * Math.Sin(uOrigin));
+				v = (float)(7 * Math.Cos(angle));
+				u = (float)(7 * Math.Sin(angle));
+				x = (float)(4 * Math.Cos(angle));
+				y = (float)(4 * Math.Sin(angle));
 				Gl.glNormal3f(0, 0, -1);
 				Gl.glTexCoord2f(0, 0);
 				Gl.glVertex3f(v, u, 4);
@@ -1106,10 +1106,10 @@ namespace Tao_test
 			Gl.glEnd();
 
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			for (uOrigin = 0; uOrigin <= pi * 2.0; uOrigin += (float)(pi / 20.0))
+			for (angle = 0; angle <= pi * 2.0; angle += (float)(pi / 20.0))
 			{
-				v = (float)(7 * Math.Cos(uOrigin));
-				u = (float)(7 * Math.Sin(uOrigin));
+				v = (float)(7 * Math.Cos(angle));
+				u = (float)(7 * Math.Sin(angle));
 				Gl.glNormal3f(v, u, 0);
 				Gl.glTexCoord2f(0, 0);
 
@@ -1120,10 +1120,10 @@ namespace Tao_test
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			for (uOrigin = 0; uOrigin <= pi * 2.0; uOrigin += (float)(pi / 20.0))
+			for (angle = 0; angle <= pi * 2.0; angle += (float)(pi / 20.0))
 			{
-				x = (float)(4 * Math.Cos(uOrigin));
-				y = (float)(4 * Math.Sin(uOrigin));
+				x = (float)(4 * Math.Cos(angle));
+				y = (float)(4 * Math.Sin(angle));
 				Gl.glNormal3f(-x, -y, 0);
 				Gl.glTexCoord2f(0, 0);
 
@@ -1206,10 +1206,10 @@ namespace Tao_test
 			Gl.glEnd();
 
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			for (uOrigin = 0; uOrigin <= pi * 2.0; uOrigin += (float)(pi / 20.0))
+			for (angle = 0; angle <= pi * 2.0; angle += (float)(pi / 20.0))
 			{
-				v = (float)(Math.Cos(uOrigin));
-				u = (float)(Math.Sin(uOrigin));
+				v = (float)(Math.Cos(angle));
+				u = (float)(Math.Sin(angle));
 				Gl.glNormal3f(v, u, 0);
 				Gl.glTexCoord2f(0, 0);
 
@@ -1232,13 +1232,13 @@ namespace Tao_test
 			Gl.glDepthMask(false);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			Gl.glColor4f(0.5f, 0.6f, 1f, 1.0f);
-			double v, u, k1, k2, v1, u1, x, y, z, vOrigin;
-			for (vOrigin = (float)(-pi); vOrigin <= pi + pi / 10; vOrigin += pi / 10.0)
+			double v, u, k1, k2, v1, u1, x, y, z, angle;
+			for (angle = (float)(-pi); angle <= pi + pi / 10; angle += pi / 10.0)
 			{
-				v = 15 * Math.Sin(vOrigin);
-				k1 = 15 * Math.Cos(vOrigin);
-				u = 0.1 * Math.Sin(vOrigin);
-				k2 = 0.1 * Math.Cos(vOrigin);
+				v = 15 * Math.Sin(angle);
+				k1 = 15 * Math.Cos(angle);
+				u = 0.1 * Math.Sin(angle);
+				k2 = 0.1 * Math.Cos(angle);
 				Gl.glVertex3f((float)v, 1.5f, (float)k1);
 				Gl.glVertex3f((float)u, 1.5f, (float)k2);
 			}
@@ -1246,14 +1246,14 @@ namespace Tao_test
 			Gl.glColor4f(0.5f, 0.6f, 1f, 0.25f);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			int j = 0;
-			for (vOrigin = (float)(-pi); vOrigin <= pi + pi / 10; vOrigin += pi / 10.0)
+			for (angle = (float)(-pi); angle <= pi + pi / 10; angle += pi / 10.0)
 			{
-				v = 20 * Math.Sin(vOrigin);
-				k1 = 20 * Math.Cos(vOrigin);
+				v = 20 * Math.Sin(angle);
+				k1 = 20 * Math.Cos(angle);
 
 
 				Gl.glNormal3f((float)v, 0, (float)k1);
-				if (vOrigin < (pi))
+				if (angle < (pi))
 					Gl.glNormal3f((float)v, 0, (float)k1);
 				else
 					Gl.glNormal3f((float)-v, 0, (float)-k1);
@@ -1271,15 +1271,15 @@ namespace Tao_test
 			z = 57.3;
 			while (y < 12)
 			{
-				for (vOrigin = 0; vOrigin <= pi * 2.0; vOrigin += pi / 10.0)
+				for (angle = 0; angle <= pi * 2.0; angle += pi / 10.0)
 				{
 					if (y <= 12)
 					{
-						v = y * Math.Sin(vOrigin);
-						u = y * Math.Cos(vOrigin);
+						v = y * Math.Sin(angle);
+						u = y * Math.Cos(angle);
 
-						v1 = (y + 0.5) * Math.Sin(vOrigin);
-						u1 = (y + 0.5) * Math.Cos(vOrigin);
+						v1 = (y + 0.5) * Math.Sin(angle);
+						u1 = (y + 0.5) * Math.Cos(angle);
 						Gl.glNormal3f((float)v, 0, (float)u);
 
 						Gl.glVertex3f((float)v, (float)x, (float)u);
@@ -1299,13 +1299,13 @@ namespace Tao_test
 			while (y > 12)
 			{
 
-				for (vOrigin = 0; vOrigin <= pi * 2.0; vOrigin += pi / 10.0)
+				for (angle = 0; angle <= pi * 2.0; angle += pi / 10.0)
 				{
-					v = y * Math.Sin(vOrigin);
-					u = y * Math.Cos(vOrigin);
+					v = y * Math.Sin(angle);
+					u = y * Math.Cos(angle);
 
-					v1 = (y - 0.5) * Math.Sin(vOrigin);
-					u1 = (y - 0.5) * Math.Cos(vOrigin);
+					v1 = (y - 0.5) * Math.Sin(angle);
+					u1 = (y - 0.5) * Math.Cos(angle);
 
 					Gl.glNormal3f((float)v, 0, (float)u);
 
@@ -1323,13 +1323,13 @@ namespace Tao_test
 			x = 15;
 			while (y > 15)
 			{
-				for (vOrigin = 0; vOrigin <= pi * 2.0; vOrigin += pi / 10.0)
+				for (angle = 0; angle <= pi * 2.0; angle += pi / 10.0)
 				{
-					v = y * Math.Sin(vOrigin);
-					u = y * Math.Cos(vOrigin);
+					v = y * Math.Sin(angle);
+					u = y * Math.Cos(angle);
 
-					v1 = (y - 0.5) * Math.Sin(vOrigin);
-					u1 = (y - 0.5) * Math.Cos(vOrigin);
+					v1 = (y - 0.5) * Math.Sin(angle);
+					u1 = (y - 0.5) * Math.Cos(angle);
 
 					Gl.glNormal3f((float)v, 0, (float)u);
 
@@ -1383,14 +1383,14 @@ namespace Tao_test
 				}
 			}
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			double v, u, k1, k2, v1, u1, x, y, z, vOrigin;
-			for (vOrigin = (float)(-pi); vOrigin <= pi + pi / 10; vOrigin += pi / 10.0)
+			double v, u, k1, k2, v1, u1, x, y, z, angle;
+			for (angle = (float)(-pi); angle <= pi + pi / 10; angle += pi / 10.0)
 			{
 
-				v = 13 * Math.Sin(vOrigin);
-				k1 = 13 * Math.Cos(vOrigin);
-				u = 0.1 * Math.Sin(vOrigin);
-				k2 = 0.1 * Math.Cos(vOrigin);
+				v = 13 * Math.Sin(angle);
+				k1 = 13 * Math.Cos(angle);
+				u = 0.1 * Math.Sin(angle);
+				k2 = 0.1 * Math.Cos(angle);
 				Gl.glVertex3f((float)v, 1.7f, (float)k1);
 				Gl.glVertex3f((float)u, 1.7f, (float)k2);
 			}
@@ -1398,14 +1398,14 @@ namespace Tao_test
 
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			int j = 0;
-			for (vOrigin = (float)(-pi); vOrigin <= pi + pi / 10; vOrigin += pi / 10.0)
+			for (angle = (float)(-pi); angle <= pi + pi / 10; angle += pi / 10.0)
 			{
-				v = 18 * Math.Sin(vOrigin);
-				k1 = 18 * Math.Cos(vOrigin);
+				v = 18 * Math.Sin(angle);
+				k1 = 18 * Math.Cos(angle);
 
 
 				Gl.glNormal3f((float)v, 0, (float)k1);
-				if (vOrigin < (pi))
+				if (angle < (pi))
 					Gl.glNormal3f((float)v, 0, (float)k1);
 				else
 					Gl.glNormal3f((float)-v, 0, (float)-k1);
@@ -1424,15 +1424,15 @@ namespace Tao_test
 			z = 57.3;
 			while (y < 10)
 			{
-				for (vOrigin = 0; vOrigin <= pi * 2.0; vOrigin += pi / 10.0)
+				for (angle = 0; angle <= pi * 2.0; angle += pi / 10.0)
 				{
 					if (y <= 12)
 					{
-						v = y * Math.Sin(vOrigin);
-						u = y * Math.Cos(vOrigin);
+						v = y * Math.Sin(angle);
+						u = y * Math.Cos(angle);
 
-						v1 = (y + 0.5) * Math.Sin(vOrigin);
-						u1 = (y + 0.5) * Math.Cos(vOrigin);
+						v1 = (y + 0.5) * Math.Sin(angle);
+						u1 = (y + 0.5) * Math.Cos(angle);
 						Gl.glNormal3f((float)v, 0, (float)u);
 
 						Gl.glVertex3f((float)v, (float)x, (float)u);
@@ -1451,13 +1451,13 @@ namespace Tao_test
 			x = 52;
 			while (y > 10)
 			{
-				for (vOrigin = 0; vOrigin <= pi * 2.0; vOrigin += pi / 10.0)
+				for (angle = 0; angle <= pi * 2.0; angle += pi / 10.0)
 				{
-					v = y * Math.Sin(vOrigin);
-					u = y * Math.Cos(vOrigin);
+					v = y * Math.Sin(angle);
+					u = y * Math.Cos(angle);
 
-					v1 = (y - 0.5) * Math.Sin(vOrigin);
-					u1 = (y - 0.5) * Math.Cos(vOrigin);
+					v1 = (y - 0.5) * Math.Sin(angle);
+					u1 = (y - 0.5) * Math.Cos(angle);
 
 					Gl.glNormal3f((float)v, 0, (float)u);
 
@@ -1475,13 +1475,13 @@ namespace Tao_test
 			x = 15;
 			while (y > 13)
 			{
-				for (vOrigin = 0; vOrigin <= pi * 2.0; vOrigin += pi / 10.0)
+				for (angle = 0; angle <= pi * 2.0; angle += pi / 10.0)
 				{
-					v = y * Math.Sin(vOrigin);
-					u = y * Math.Cos(vOrigin);
+					v = y * Math.Sin(angle);
+					u = y * Math.Cos(angle);
 
-					v1 = (y - 0.5) * Math.Sin(vOrigin);
-					u1 = (y - 0.5) * Math.Cos(vOrigin);
+					v1 = (y - 0.5) * Math.Sin(angle);
+					u1 = (y - 0.5) * Math.Cos(angle);
 
 					Gl.glNormal3f((float)v, 0, (float)u);
 
