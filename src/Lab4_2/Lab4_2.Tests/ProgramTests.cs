@@ -105,7 +105,7 @@ namespace Lab4_2.Tests
 		public void TableButtonOpensTheTableThatComputesGamma()
 		{
 			lab.Click("button3");
-			Form2 table = lab.Get<Form2>("gystogramm");
+			Form2 table = lab.Get<Form2>("tableForm");
 			Assert.True(lab.Run(() => table.Visible));
 			DataGridView grid = (DataGridView)table.Controls["dataGridView1"];
 			string[,] readings = { { "15", "6" }, { "15", "" }, { "15", "шесть" }, { "15", "15" } };

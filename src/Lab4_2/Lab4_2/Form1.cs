@@ -58,9 +58,8 @@ namespace Tao_test
 		float[] cwB=new float[3];
 		double rand_upper=0;
 		bool tableView=false;
-		bool gystogrammView=false;
 
-		Form2 gystogramm;
+		Form2 tableForm;
 
 		int[] texture = new int[1];
 		int[] texture1= new int[1];
@@ -2965,18 +2964,18 @@ namespace Tao_test
 
 		private void button3_Click(object sender, EventArgs e)
 		{
-			if (!gystogrammView)
+			if (!tableView)
 			{
 
-				gystogrammView = true;
+				tableView = true;
 
-				gystogramm = new Form2();
-				gystogramm.Show();
+				tableForm = new Form2();
+				tableForm.Show();
 			}
 			else
 			{
-				gystogrammView = false;
-				gystogramm.Close();
+				tableView = false;
+				tableForm.Close();
 			}
 	
 		}
