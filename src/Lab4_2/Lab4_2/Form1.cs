@@ -164,11 +164,8 @@ namespace Tao_test
 		}
 		void DrawShadows()
 		{
-			float x1, x2, y1, y2, z1, z2, x3, y3;
-			float X_movement = 0.0f;
-			float Y_movement = 0.0f;
+			float x1, x2, y1, y2, z2, x3, y3;
 			float tmpx, tmpy, tmpz;
-			int k = 1;
 			bool flag = true;
 
 			Gl.glEnable(Gl.GL_BLEND);
@@ -179,7 +176,6 @@ namespace Tao_test
 			//трубка
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			y1 = 85;
-			Y_movement = 0;
 			flag = true;
 			for (x1 = 0; x1 <= 2.0 * pi; x1 += (float)pi / 10.0f)
 			{
@@ -196,16 +192,13 @@ namespace Tao_test
 				if (flag)
 				{
 					y1 += (float)(2 * Math.Sqrt(2) / 10);
-					Y_movement += (float)(2 * Math.Sqrt(2) / 10);
 				}
 				else
 				{
 					y1 -= (float)(2 * Math.Sqrt(2) / 10);
-					Y_movement -= (float)(2 * Math.Sqrt(2) / 10);
 				}
 			}
 			y1 = 85;
-			double tmp = Math.Sqrt(2);
 			flag = true;
 
 			for (x1 = (float)(pi); x1 <= 3.0 * pi; x1 += (float)pi / 10.0f)
@@ -230,7 +223,6 @@ namespace Tao_test
 				{
 					y1 -= (float)(2 * Math.Sqrt(2) / 10);
 				}
-				k++;
 			}
 			Gl.glEnd();
 			y1 = 85.0f;
@@ -241,7 +233,6 @@ namespace Tao_test
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			y1 = 85;
-			Y_movement = 0;
 			flag = true;
 
 			for (x1 = (float)(pi); x1 <= 3.0 * pi; x1 += (float)(pi / 10.0))
@@ -260,19 +251,16 @@ namespace Tao_test
 				if (flag)
 				{
 					y1 += (float)(2 * Math.Sqrt(2) / 10);
-					Y_movement -= (float)(2 * Math.Sqrt(2) / 10);
 				}
 				else
 				{
 					y1 -= (float)(2 * Math.Sqrt(2) / 10);
-					Y_movement += (float)(2 * Math.Sqrt(2) / 10);
 				}
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			Gl.glColor4f(0f, 0f, 0f, 0.2f);
 			y1 = y1 + (float)(Math.Sqrt(2) / 8);
-			tmp = Math.Sqrt(2);
 			flag = true;
 			for (x1 = 0; x1 <= pi * 2.0; x1 += (float)(pi / 10.0))
 			{
@@ -315,7 +303,6 @@ namespace Tao_test
 			Gl.glEnd();
 			Gl.glColor4f(0f, 0f, 0f, 0.2f);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			k = 0;
 			for (x1 = -(float)pi; x1 <= pi + pi / 10; x1 += (float)pi / 10.0f)
 			{
 				x2 = (float)(20.0 * Math.Sin(x1));
@@ -330,7 +317,6 @@ namespace Tao_test
 
 				Gl.glVertex3f((float)(x2), (15f), (float)(z2));
 				Gl.glVertex3f((float)(x2), (52f), (float)(z2));
-				k++;
 			}
 			Gl.glEnd();
 
@@ -341,7 +327,6 @@ namespace Tao_test
 			tmpz = (float)57.3;
 			while (tmpx < 12)
 			{
-				x1 = (float)(0.0f);
 				for (x1 = 0; x1 <= pi * 2.0; x1 += (float)pi / 10.0f)
 				{
 					if (tmpx <= 12)
@@ -368,7 +353,6 @@ namespace Tao_test
 			tmpy = 52;
 			while (tmpx > 12)
 			{
-				x1 = (float)(0.0f);
 				for (x1 = 0; x1 <= pi * 2.0; x1 += (float)pi / 10.0f)
 				{
 					x2 = (float)(tmpx * (Math.Sin(x1)));
@@ -393,7 +377,6 @@ namespace Tao_test
 			tmpy = 15;
 			while (tmpx > 15)
 			{
-				x1 = (float)(0.0f);
 				for (x1 = 0; x1 <= pi * 2.0; x1 += (float)pi / 10.0f)
 				{
 					x2 = (float)(tmpx * (Math.Sin(x1)));
@@ -610,7 +593,6 @@ namespace Tao_test
 				}
 				Gl.glEnd();
 				Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-				tmpx = 0;
 				for (tmpx = 0; tmpx <= pi * 2.0; tmpx += (float)(pi / 10.0))
 				{
 					x2 = (float)(2.0 * Math.Cos(tmpx) - 2);
@@ -622,7 +604,6 @@ namespace Tao_test
 				Gl.glEnd();
 				Gl.glBegin(Gl.GL_TRIANGLE_FAN);
 				Gl.glVertex3f((float)(-50.0 + Math.Sqrt(2)), (75f), (6.9f));
-				tmpx = 0;
 				for (tmpx = 0; tmpx <= pi * 2.0; tmpx += (float)(pi / 10.0))
 				{
 					x2 = (float)(2.0 * Math.Cos(tmpx) - 2);
@@ -633,7 +614,6 @@ namespace Tao_test
 				Gl.glEnd();
 				Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 				Gl.glColor4f(0, 0, 0, 0.1f);
-				tmpx = 0;
 				for (tmpx = 0; tmpx <= pi * 2.0; tmpx += (float)(pi / 10.0))
 				{
 
@@ -645,7 +625,6 @@ namespace Tao_test
 				}
 				Gl.glEnd();
 				Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-				tmpx = 0;
 				for (tmpx = 0; tmpx <= pi * 2.0; tmpx += (float)(pi / 10.0))
 				{
 					x2 = (float)(1.8 * Math.Cos(tmpx) - 65.55);
@@ -657,7 +636,6 @@ namespace Tao_test
 				Gl.glColor4f(0, 0, 0, 0.3f);
 				Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 				tmpy = 55;
-				tmpx = 0;
 				for (tmpx = 0; tmpx <= 2 * pi + pi / 10; tmpx += (float)(pi / 10.0))
 				{
 					x2 = (float)(2.1 * Math.Cos(tmpx) - 2);
@@ -668,7 +646,6 @@ namespace Tao_test
 				Gl.glEnd();
 				Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 
-				tmpx = 0;
 				for (tmpx = 0; tmpx <= 2 * pi + pi / 10; tmpx += (float)(pi / 10.0))
 				{
 					x2 = (float)(2.1 * Math.Cos(tmpx) - 63.4f);
@@ -678,7 +655,6 @@ namespace Tao_test
 				}
 				Gl.glEnd();
 				Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-				tmpx = 0;
 				for (tmpx = 0; tmpx <= 2 * pi + pi / 10; tmpx += (float)(pi / 10.0))
 				{
 					x2 = (float)(0.5 * Math.Cos(tmpx) - 63.4f);
@@ -688,7 +664,6 @@ namespace Tao_test
 				}
 				Gl.glEnd();
 				Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-				tmpx = 0;
 				for (tmpx = 0; tmpx <= 2 * pi + pi / 10; tmpx += (float)(pi / 10.0))
 				{
 					x2 = (float)(0.5 * Math.Cos(tmpx));
@@ -740,7 +715,6 @@ namespace Tao_test
 		void Water_l()
 		{
 			float x1, x2, y1, y2, tmp=(float)Math.Sqrt(2);
-			int k = 1;
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			Gl.glColor4f(0, 0, 1, 1.0f);
 			y1 = 40;
@@ -761,7 +735,6 @@ namespace Tao_test
 				y2 = (float)(1.8 * Math.Sin(x1));
 				Gl.glVertex3f((x2), (20f), (y2 ));
 				Gl.glVertex3f((x2), (40f + dh), (y2 ));
-				k++;
 			}
 			Gl.glEnd();
 		
@@ -1244,7 +1217,6 @@ namespace Tao_test
 			Gl.glEnd();
 			Gl.glColor4f(0.5f, 0.6f, 1f, 0.25f);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			int j = 0;
 			for (angle = (float)(-pi); angle <= pi + pi / 10; angle += pi / 10.0)
 			{
 				v = 20 * Math.Sin(angle);
@@ -1259,7 +1231,6 @@ namespace Tao_test
 
 				Gl.glVertex3f((float)(v), (15f), (float)(k1));
 				Gl.glVertex3f((float)(v), (52f), (float)(k1));
-				j++;
 			}
 			Gl.glEnd();
 
@@ -1396,7 +1367,6 @@ namespace Tao_test
 			Gl.glEnd();
 
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			int j = 0;
 			for (angle = (float)(-pi); angle <= pi + pi / 10; angle += pi / 10.0)
 			{
 				v = 18 * Math.Sin(angle);
@@ -1411,7 +1381,6 @@ namespace Tao_test
 
 				Gl.glVertex3f((float)(v), (15f), (float)(k1));
 				Gl.glVertex3f((float)(v), (52f), (float)(k1));
-				j++;
 			}
 			Gl.glEnd();
 
@@ -1499,7 +1468,6 @@ namespace Tao_test
 		void Gorlovina()
 		{
 			float x2, Z2, y1, x3, y3;
-			int k = 1;
 			Gl.glColor3f(0.75f, (float)0.75, (float)0.75);
 			Gl.glEnable(Gl.GL_LIGHTING);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
@@ -1516,10 +1484,8 @@ namespace Tao_test
 				Gl.glVertex3f((float)(x2 / 3), (68f), (float)(Z2 / 3));
 
 				Gl.glVertex3f((float)(x2 / 3), (73f), (float)(Z2 / 3));
-				k++;
 			}
 			Gl.glEnd();
-			k = 1;
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			for (y1 = -(float)pi; y1 <= pi; y1 += (float)(pi / 20.0))
 			{
@@ -1533,10 +1499,8 @@ namespace Tao_test
 
 				Gl.glVertex3f((float)(x2 / 3), (73f), (float)(Z2 / 3));
 				Gl.glVertex3f((float)(x2 / 2), (76f), (float)(Z2 / 2));
-				k++;
 			}
 			Gl.glEnd();
-			k = 1;
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			for (y1 = -(float)pi; y1 <= pi; y1 += (float)(pi / 20.0))
 			{
@@ -1550,7 +1514,6 @@ namespace Tao_test
 
 				Gl.glVertex3f((float)(x2 / 2), (76f), (float)(Z2 / 2));
 				Gl.glVertex3f((float)(x2 / 2), (78f), (float)(Z2 / 2));
-				k++;
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
@@ -1722,7 +1685,6 @@ namespace Tao_test
 		void Sosud()
 		{
 			float v, k1, x, y;
-			int j = 1;
 			float tmp = (float)Math.Sqrt(2);
 
 	
@@ -1752,7 +1714,6 @@ namespace Tao_test
 				v = (float)(2.0 * Math.Sin(k1));
 				Gl.glVertex3f((y), (20f), (v));
 				Gl.glVertex3f((y), (60f), (v));
-				j++;
 			}
 			Gl.glEnd();
 
@@ -2407,7 +2368,6 @@ namespace Tao_test
 
 
 			float x1, y1, z, tmp;
-			int j = 1;
 			tmp = (float)Math.Sqrt(2);
 			Gl.glEnable(Gl.GL_BLEND);
 			Gl.glBlendFunc(Gl.GL_SRC_ALPHA, Gl.GL_ONE_MINUS_SRC_ALPHA); 
@@ -2432,7 +2392,6 @@ namespace Tao_test
 				x1 = (float)(1.8 * Math.Sin(y1));
 				Gl.glVertex3f((z), (20f), (x1));
 				Gl.glVertex3f((z), (40f+dh), (x1));
-				j++;
 			}
 			Gl.glEnd();
 			doughnutWater(2, (float)7.5, 100, 100);
@@ -2450,7 +2409,6 @@ namespace Tao_test
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			y=55;
 			Gl.glColor4f(0.75f,0.75f,0.75f,1);
-			k = 0;
 			for (k = 0; k <= pi * 2.0 + pi / 10.0; k += (float)(pi / 10.0))
 			{
 				x = (float)(2.1 * Math.Cos(k) - 2);
@@ -2464,7 +2422,6 @@ namespace Tao_test
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			k = 0;
 			for (k = 0; k <= pi * 2.0 + pi / 10.0; k += (float)(pi / 10.0))
 			{
 				x = (float)(2.1 * Math.Cos(k) - 65.55f);
@@ -2478,7 +2435,6 @@ namespace Tao_test
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			k = 0;
 			for (k = 0; k <= pi * 2.0 + pi / 10.0; k += (float)(pi / 10.0))
 			{
 				x = (float)(0.5 * Math.Cos(k) - 65.55f);
@@ -2493,7 +2449,6 @@ namespace Tao_test
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			k = 0;
 			for (k = 0; k <= pi * 2.0 + pi / 10.0; k += (float)(pi / 10.0))
 			{
 				x = (float)(0.5 * Math.Cos(k));
@@ -2930,8 +2885,6 @@ namespace Tao_test
 
 		private void tableLayoutPanel2_Paint(object sender, PaintEventArgs e)
 		{
-			int width = OpenGlwindow.Width;
-			int height = OpenGlwindow.Height;
 			ChangeSize(OpenGlwindow.Width, OpenGlwindow.Height);
 			RenderScene_bal(0);
 		}
