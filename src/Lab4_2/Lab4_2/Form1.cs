@@ -322,9 +322,9 @@ namespace Tao_test
 
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 
-			tmpx = (float)(6);
+			tmpx = 6;
 			tmpy = 68;
-			tmpz = (float)57.3;
+			tmpz = 57.3f;
 			while (tmpx < 12)
 			{
 				for (x1 = 0; x1 <= pi * 2.0; x1 += (float)pi / 10.0f)
@@ -341,15 +341,15 @@ namespace Tao_test
 						Gl.glVertex3f((float)x3, (float)tmpy + (tmpz - tmpy) / 11, (float)y3);
 					}
 				}
-				tmpx += (float)(0.5);
+				tmpx += 0.5f;
 				tmpy += (tmpz - tmpy) / 11;
 			}
 			Gl.glEnd();
 
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 
-			tmpx = (float)(20);
-			tmpz = (float)61.9;
+			tmpx = 20;
+			tmpz = 61.9f;
 			tmpy = 52;
 			while (tmpx > 12)
 			{
@@ -366,14 +366,14 @@ namespace Tao_test
 					Gl.glVertex3f((float)x2, (float)tmpy, (float)y2);
 					Gl.glVertex3f((float)x3, (float)tmpy + (tmpz - tmpy) / 8, (float)y3);
 				}
-				tmpx -= (float)(0.5);
+				tmpx -= 0.5f;
 				tmpy += (tmpz - tmpy) / 8;
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 
-			tmpx = (float)(20);
-			tmpz = (float)0;
+			tmpx = 20;
+			tmpz = 0;
 			tmpy = 15;
 			while (tmpx > 15)
 			{
@@ -390,7 +390,7 @@ namespace Tao_test
 					Gl.glVertex3f((float)x2, (float)tmpy, (float)y2);
 					Gl.glVertex3f((float)x3, (float)tmpy + (tmpz - tmpy) / 5, (float)y3);
 				}
-				tmpx -= (float)(0.5);
+				tmpx -= 0.5f;
 				tmpy += (tmpz - tmpy) / 5;
 			}
 			Gl.glEnd();
@@ -468,8 +468,8 @@ namespace Tao_test
 			{
 				x2 = (float)(9 * Math.Sqrt(2) * Math.Cos(x1) + 41 + 10);
 				y2 = (float)(9 * Math.Sqrt(2) * Math.Sin(x1) + 26);
-				Gl.glVertex3f((float)(x2), (float)0, (float)-5);
-				Gl.glVertex3f((float)(x2), (float)(y2), (float)-5);
+				Gl.glVertex3f(x2, 0, -5);
+				Gl.glVertex3f(x2, y2, -5);
 
 			}
 			Gl.glEnd();
@@ -1468,7 +1468,7 @@ namespace Tao_test
 		void Gorlovina()
 		{
 			float x2, Z2, y1, x3, y3;
-			Gl.glColor3f(0.75f, (float)0.75, (float)0.75);
+			Gl.glColor3f(0.75f, 0.75f, 0.75f);
 			Gl.glEnable(Gl.GL_LIGHTING);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			for (y1 = -(float)pi; y1 <= pi; y1 += (float)(pi / 20.0))
@@ -1696,7 +1696,7 @@ namespace Tao_test
 			//голубая труба
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			Gl.glColor4f(0.5f, 0.6f, 1, 0.3f);
-			x = (float)(60);
+			x = 60;
 			for (k1 = 0; k1 <= pi * 2.0 + pi / 10.0; k1 += (float)(pi / 10.0))
 			{
 				y = (float)(2.0 * Math.Cos(k1) - 2);
@@ -1706,7 +1706,7 @@ namespace Tao_test
 			}
 			Gl.glEnd();
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			x = (float)(75);
+			x = 75;
 			Gl.glColor4f(0.5f, 0.6f, 1, 0.3f);
 			for (k1 = 0; k1 <= pi * 2.0 + pi / 10.0; k1 += (float)(pi / 10.0))
 			{
@@ -1719,15 +1719,15 @@ namespace Tao_test
 
 			Gl.glColor4f(0.5f, 0.6f, 1, 0.3f);
 
-			doughnut(2, (float)7.5, 100, 100);
+			doughnut(2, 7.5f, 100, 100);
 
 			//труба внутри трубы
 			LoadTextureIndex(1);
 			Gl.glEnable(Gl.GL_TEXTURE_2D);
 			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture1[0]);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			x = (float)(65);
-			Gl.glColor4f((float)(0.867), (float)(0.222), (float)(0.03), 1);
+			x = 65;
+			Gl.glColor4f(0.867f, 0.222f, 0.03f, 1);
 			for (k1 = 0; k1 <= pi * 2.0 + pi / 10.0; k1 += (float)(pi / 10.0))
 			{
 				y = (float)(2.0 * Math.Cos(k1) - 2);
@@ -2394,7 +2394,7 @@ namespace Tao_test
 				Gl.glVertex3f((z), (40f+dh), (x1));
 			}
 			Gl.glEnd();
-			doughnutWater(2, (float)7.5, 100, 100);
+			doughnutWater(2, 7.5f, 100, 100);
 			Gl.glDisable(Gl.GL_BLEND);
 
 		}
@@ -2473,7 +2473,7 @@ namespace Tao_test
 			Gl.glEnable(Gl.GL_TEXTURE_2D);
 			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture[0]);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
-			Gl.glColor3f((float)0.8f, (float)0.6f, (float)0.2f);
+			Gl.glColor3f(0.8f, 0.6f, 0.2f);
 			for (x = 0; x <= pi * 2.0; x += (float)pi / 20)
 			{
 				tmp = (float)(102 * Math.Cos(x));
@@ -2481,90 +2481,90 @@ namespace Tao_test
 				k2 = (float)(0.1 * Math.Cos(x));
 				k1 = (float)(0.1 * Math.Sin(x));
 				Gl.glTexCoord2f(0, 0);
-				Gl.glVertex3f(tmp, -(float)1, v + tmp2);
+				Gl.glVertex3f(tmp, -1, v + tmp2);
 				Gl.glTexCoord2f(1, 1);
 
-				Gl.glVertex3f(k2, -(float)1, k1 + tmp2);
+				Gl.glVertex3f(k2, -1, k1 + tmp2);
 			}
 			for (x = 0; x <= pi * 2.0; x += (float)pi / 20)
 			{
 				tmp = (float)(102 * Math.Cos(x));
 				v = (float)(102 * Math.Sin(x));
-				Gl.glColor3f((float)0.75f, (float)0.55f, (float)0.2f);
+				Gl.glColor3f(0.75f, 0.55f, 0.2f);
 				Gl.glTexCoord2f(0, 0);
-				Gl.glVertex3f(tmp, -(float)1, v + tmp2);
+				Gl.glVertex3f(tmp, -1, v + tmp2);
 				Gl.glTexCoord2f(1, 1);
-				Gl.glVertex3f(tmp, -(float)6, v + tmp2);
+				Gl.glVertex3f(tmp, -6, v + tmp2);
 
 			}
 
 			Gl.glEnd();
-			Gl.glColor3f((float)(0.8), (float)(0.45), (float)(0.13));
+			Gl.glColor3f(0.8f, 0.45f, 0.13f);
 			Gl.glBegin(Gl.GL_QUADS);
 			Gl.glTexCoord2f(0, 0);
-			Gl.glVertex3f((float)60, -65, (float)40+tmp2);
+			Gl.glVertex3f(60, -65, 40+tmp2);
 			Gl.glTexCoord2f(0, 1);
-			Gl.glVertex3f((float)50, -65, (float)40 + tmp2);
+			Gl.glVertex3f(50, -65, 40 + tmp2);
 			Gl.glTexCoord2f(1, 1);
-			Gl.glVertex3f((float)50, -5, (float)40 + tmp2);
+			Gl.glVertex3f(50, -5, 40 + tmp2);
 			Gl.glTexCoord2f(1, 0);
-			Gl.glVertex3f((float)60, -5, (float)40 + tmp2);
+			Gl.glVertex3f(60, -5, 40 + tmp2);
 			Gl.glTexCoord2f(0, 0);
-			Gl.glVertex3f((float)60, -65, (float)-40 + tmp2);
+			Gl.glVertex3f(60, -65, -40 + tmp2);
 			Gl.glTexCoord2f(0, 1);
-			Gl.glVertex3f((float)60, -65, (float)40 + tmp2);
+			Gl.glVertex3f(60, -65, 40 + tmp2);
 			Gl.glTexCoord2f(1, 1);
-			Gl.glVertex3f((float)60, -5, (float)40+tmp2);
+			Gl.glVertex3f(60, -5, 40+tmp2);
 			Gl.glTexCoord2f(1, 0);
-			Gl.glVertex3f((float)60, -5, (float)-40 + tmp2);
+			Gl.glVertex3f(60, -5, -40 + tmp2);
 			Gl.glTexCoord2f(0, 0);
-			Gl.glVertex3f((float)60, -65, (float)-40 + tmp2);
+			Gl.glVertex3f(60, -65, -40 + tmp2);
 			Gl.glTexCoord2f(0, 1);
-			Gl.glVertex3f((float)50, -65, (float)-40 + tmp2);
+			Gl.glVertex3f(50, -65, -40 + tmp2);
 			Gl.glTexCoord2f(1, 1);
-			Gl.glVertex3f((float)50, -5, (float)-40+tmp2);
+			Gl.glVertex3f(50, -5, -40+tmp2);
 			Gl.glTexCoord2f(1, 0);
-			Gl.glVertex3f((float)60, -5, (float)-40 + tmp2);
+			Gl.glVertex3f(60, -5, -40 + tmp2);
 			Gl.glTexCoord2f(0, 0);
-			Gl.glVertex3f((float)50, -65, (float)-40 + tmp2);
+			Gl.glVertex3f(50, -65, -40 + tmp2);
 			Gl.glTexCoord2f(0, 1);
-			Gl.glVertex3f((float)50, -65, (float)40 + tmp2);
+			Gl.glVertex3f(50, -65, 40 + tmp2);
 			Gl.glTexCoord2f(1, 1);
-			Gl.glVertex3f((float)50, -5, (float)40+tmp2);
+			Gl.glVertex3f(50, -5, 40+tmp2);
 			Gl.glTexCoord2f(1, 0);
-			Gl.glVertex3f((float)50, -5, (float)-40 + tmp2);
+			Gl.glVertex3f(50, -5, -40 + tmp2);
 			Gl.glTexCoord2f(0, 0);
-			Gl.glVertex3f((float)-60, -65, (float)-40 + tmp2);
+			Gl.glVertex3f(-60, -65, -40 + tmp2);
 			Gl.glTexCoord2f(0, 1);
-			Gl.glVertex3f((float)-50, -65, (float)-40 + tmp2);
+			Gl.glVertex3f(-50, -65, -40 + tmp2);
 			Gl.glTexCoord2f(1, 1);
-			Gl.glVertex3f((float)-50, -5, (float)-40+tmp2);
+			Gl.glVertex3f(-50, -5, -40+tmp2);
 			Gl.glTexCoord2f(1, 0);
-			Gl.glVertex3f((float)-60, -5, (float)-40 + tmp2);
+			Gl.glVertex3f(-60, -5, -40 + tmp2);
 			Gl.glTexCoord2f(0, 0);
-			Gl.glVertex3f((float)-60, -65, (float)40 + tmp2);
+			Gl.glVertex3f(-60, -65, 40 + tmp2);
 			Gl.glTexCoord2f(0, 1);
-			Gl.glVertex3f((float)-50, -65, (float)40 + tmp2);
+			Gl.glVertex3f(-50, -65, 40 + tmp2);
 			Gl.glTexCoord2f(1, 1);
-			Gl.glVertex3f((float)-50, -5, (float)40+tmp2);
+			Gl.glVertex3f(-50, -5, 40+tmp2);
 			Gl.glTexCoord2f(1, 0);
-			Gl.glVertex3f((float)-60, -5, (float)40 + tmp2);
+			Gl.glVertex3f(-60, -5, 40 + tmp2);
 			Gl.glTexCoord2f(0, 0);
-			Gl.glVertex3f((float)-60, -65, (float)-40 + tmp2);
+			Gl.glVertex3f(-60, -65, -40 + tmp2);
 			Gl.glTexCoord2f(0, 1);
-			Gl.glVertex3f((float)-60, -65, (float)40 + tmp2);
+			Gl.glVertex3f(-60, -65, 40 + tmp2);
 			Gl.glTexCoord2f(1, 1);
-			Gl.glVertex3f((float)-60, -5, (float)40+tmp2);
+			Gl.glVertex3f(-60, -5, 40+tmp2);
 			Gl.glTexCoord2f(1, 0);
-			Gl.glVertex3f((float)-60, -5, (float)-40 + tmp2);
+			Gl.glVertex3f(-60, -5, -40 + tmp2);
 			Gl.glTexCoord2f(0, 0);
-			Gl.glVertex3f((float)-50, -65, (float)-40 + tmp2);
+			Gl.glVertex3f(-50, -65, -40 + tmp2);
 			Gl.glTexCoord2f(0, 1);
-			Gl.glVertex3f((float)-50, -65, (float)40 + tmp2);
+			Gl.glVertex3f(-50, -65, 40 + tmp2);
 			Gl.glTexCoord2f(1, 1);
-			Gl.glVertex3f((float)-50, -5, (float)40+tmp2);
+			Gl.glVertex3f(-50, -5, 40+tmp2);
 			Gl.glTexCoord2f(1, 0);
-			Gl.glVertex3f((float)-50, -5, (float)-40 + tmp2);
+			Gl.glVertex3f(-50, -5, -40 + tmp2);
 			Gl.glEnd();
 
 			Gl.glDisable(Gl.GL_TEXTURE_2D);
@@ -2611,14 +2611,14 @@ namespace Tao_test
 		private void RenderScene_bal(int v)
 		{
 			cwR[0] = 0;
-			cwG[0] = -(float)0.00178;
+			cwG[0] = -0.00178f;
 			cwB[0] = 0;
-			cwR[1] = (float)0.000545;
-			cwG[1] = -(float)0.001665;
-			cwB[1] = -((float)0.001585);
-			cwR[2] = (float)(0.0008);
-			cwG[2] = -(float)(0.00078);
-			cwB[2] = (float)(0.00023);
+			cwR[1] = 0.000545f;
+			cwG[1] = -0.001665f;
+			cwB[1] = -0.001585f;
+			cwR[2] = 0.0008f;
+			cwG[2] = -0.00078f;
+			cwB[2] = 0.00023f;
 			Gl.glClear(Gl.GL_COLOR_BUFFER_BIT | Gl.GL_DEPTH_BUFFER_BIT);
 			Gl.glPushMatrix();			//сохраняем систему отсчета
 
@@ -2655,14 +2655,14 @@ namespace Tao_test
 				CreateShadowMatrix(ShadowMatrixVint, planeNormalVint);
 				Gl.glTranslatef(0, -10, -6.9f);
 				Gl.glMultMatrixf(ShadowMatrixVint);
-				ism_trub(2, (float)7.5, 100, 100, 0);
+				ism_trub(2, 7.5f, 100, 100, 0);
 				Gl.glPopMatrix();
 
 				Gl.glPushMatrix();
 				CreateShadowMatrix(ShadowMatrixVint, planeNormal);
 				Gl.glTranslatef(0, 10.1f, 0);
 				Gl.glMultMatrixf(ShadowMatrixVint);
-				ism_trub(2, (float)7.5, 100, 100, 1);
+				ism_trub(2, 7.5f, 100, 100, 1);
 				Gl.glPopMatrix();
 		
 			Gl.glFlush();
@@ -2757,7 +2757,7 @@ namespace Tao_test
 					}
 					else if (TwoAtom)
 					{
-						if (dh < 19 - rand_doub - (19 - rand_doub) / ((float)7 / (float)5) + rand_upper)
+						if (dh < 19 - rand_doub - (19 - rand_doub) / (7f / 5f) + rand_upper)
 							dh += 0.008f;
 					}
 					else if(ManyAtom)
@@ -2778,7 +2778,7 @@ namespace Tao_test
 			{
 				if ((dh < 19)&&(!opusk_water))
 				{
-					dh += (float)0.1;
+					dh += 0.1f;
 				}
 				else
 				{//если крышка опущена
@@ -2788,16 +2788,16 @@ namespace Tao_test
 
 					if (OneAtom)
 					{
-						rand_doub = rand_p.NextDouble() * (float)1.69 + (float)2.1;
+						rand_doub = rand_p.NextDouble() * 1.69f + 2.1f;
 					}
 					else
 						if (TwoAtom)
 						{
-							rand_doub = rand_p.NextDouble() * (float)1.69 + (float)2.35;
+							rand_doub = rand_p.NextDouble() * 1.69f + 2.35f;
 						}
 						else
 						{
-							rand_doub = rand_p.NextDouble() * (float)1.69 + (float)2.48;
+							rand_doub = rand_p.NextDouble() * 1.69f + 2.48f;
 						}
 				}
 				if (OneAtom)
@@ -2866,10 +2866,10 @@ namespace Tao_test
 			{
 				if (e.Delta > 0)
 				{
-					Gl.glScalef((float)1.5, (float)1.5, (float)1.5);
+					Gl.glScalef(1.5f, 1.5f, 1.5f);
 				}
 				else
-					Gl.glScalef((float)(0.75), (float)(0.75), (float)(0.75));
+					Gl.glScalef(0.75f, 0.75f, 0.75f);
 			}
 		}
 
