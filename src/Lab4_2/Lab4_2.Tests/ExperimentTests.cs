@@ -40,6 +40,7 @@ namespace Lab4_2.Tests
 			lab.Click("button1");
 			lab.Frames(1);
 			Assert.Equal(0.1f, Level, 4);
+			Assert.Equal(5f, lab.Get<float>("povorot"));
 			lab.Click("button1");
 			int frames = lab.FramesUntil(() => lab.Get<bool>("opusk_water"), 300);
 			Assert.InRange(frames, 185, 195);

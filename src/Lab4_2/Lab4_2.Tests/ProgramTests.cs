@@ -41,7 +41,14 @@ namespace Lab4_2.Tests
 			lab.Raise(cover, "OnClick", EventArgs.Empty);
 			Assert.False(lab.Run(() => cover.Visible));
 
+			lab.Run(() =>
+			{
+				while (Gl.glGetError() != Gl.GL_NO_ERROR)
+				{
+				}
+			});
 			lab.Frames(1);
+			Assert.Equal(Gl.GL_NO_ERROR, lab.Run(() => Gl.glGetError()));
 			byte[] background = lab.Pixel(2, lab.Get<Control>("OpenGlwindow").Height - 2);
 			Assert.InRange(background[0], 127, 128);
 			Assert.InRange(background[1], 178, 179);
@@ -75,29 +82,62 @@ namespace Lab4_2.Tests
 			Assert.InRange(grew, long.MinValue, 256 << 10);
 		}
 
+		// The screw, the vessel and the pump's base each draw with the texture that they have just
+		// loaded, under a name of its own, and leave texturing off for the parts drawn after them.
+		[Theory]
+		[InlineData("vint", "texture")]
+		[InlineData("Sosud", "texture")]
+		[InlineData("Nasos", "texture1")]
+		public void EachPartDrawsWithTheTextureItLoads(string part, string loaded)
+		{
+			MethodInfo draw = typeof(Form1).GetMethod(part, BindingFlags.NonPublic | BindingFlags.Instance);
+			int[] bound = new int[1];
+			bool textured = lab.Run(() =>
+			{
+				draw.Invoke(lab.Form, draw.GetParameters().Length == 0 ? null : new object[] { 0 });
+				Gl.glGetIntegerv(Gl.GL_TEXTURE_BINDING_2D, bound);
+				return Gl.glIsEnabled(Gl.GL_TEXTURE_2D);
+			});
+			Assert.NotEqual(0, bound[0]);
+			Assert.Equal(lab.Get<int[]>(loaded)[0], bound[0]);
+			Assert.False(textured);
+		}
+
+		// Sets the form's client size and waits until a paint has set the viewport for the view.
+		float[] Resize(Size client, Control view)
+		{
+			lab.Run(() => lab.Form.ClientSize = client);
+			float[] viewport = null;
+			for (int wait = 0; wait < 100; wait++)
+			{
+				Thread.Sleep(50);
+				viewport = lab.GlFloats(Gl.GL_VIEWPORT, 4);
+				if (viewport[2] == Math.Max(view.Width, 1) && viewport[3] == Math.Max(view.Height, 1))
+					break;
+			}
+			return viewport;
+		}
+
 		[Fact]
 		public void ResizeRedrawsAtTheNewSize()
 		{
 			Control view = lab.Get<Control>("OpenGlwindow");
-			Size size = lab.Run(() => lab.Form.Size);
+			Size size = lab.Run(() => lab.Form.ClientSize);
 			Size before = lab.Run(() => view.Size);
 			try
 			{
-				lab.Run(() => lab.Form.Size = new Size(size.Width + 100, size.Height + 60));
+				float[] viewport = Resize(new Size(size.Width + 100, size.Height + 60), view);
 				Assert.Equal(new Size(before.Width + 100, before.Height + 60), lab.Run(() => view.Size));
-				float[] viewport = null;
-				for (int wait = 0; wait < 100; wait++)
-				{
-					Thread.Sleep(50);
-					viewport = lab.GlFloats(Gl.GL_VIEWPORT, 4);
-					if (viewport[2] == view.Width && viewport[3] == view.Height)
-						break;
-				}
 				Assert.Equal(new float[] { 0, 0, view.Width, view.Height }, viewport);
+
+				// shrunk until the view has no width or height, as a minimized window
+				Resize(size - before, view);
+				Assert.Equal(Size.Empty, lab.Run(() => view.Size));
+				Assert.All(lab.GlFloats(Gl.GL_PROJECTION_MATRIX, 16), value => Assert.False(float.IsNaN(value) || float.IsInfinity(value)));
 			}
 			finally
 			{
-				lab.Run(() => lab.Form.Size = size);
+				Resize(size, view);
 			}
 		}
 
@@ -126,6 +166,13 @@ namespace Lab4_2.Tests
 
 			lab.Click("button3");
 			Assert.True(lab.Run(() => table.IsDisposed));
+
+			// closed by its own close box, the table opens again at the next press
+			lab.Click("button3");
+			lab.Run(() => lab.Get<Form2>("tableForm").Close());
+			lab.Click("button3");
+			Assert.True(lab.Run(() => lab.Get<Form2>("tableForm").Visible));
+			lab.Click("button3");
 		}
 
 		[Fact]

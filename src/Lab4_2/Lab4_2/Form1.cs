@@ -95,10 +95,12 @@ namespace Tao_test
 		void ChangeSize(int w, int h)
 		{
 			float range = 75.0f;
-			float aspect = (float)h / (float)w;
 
 			if (h == 0)
 				h = 1;
+			if (w == 0)
+				w = 1;
+			float aspect = (float)h / (float)w;
 
 			Gl.glViewport(0, 0, w, h);
 
@@ -822,7 +824,8 @@ namespace Tao_test
 					Bitmap texImage = new Bitmap("tree2.bmp");
 					Rectangle rc = new Rectangle(0, 0, texImage.Width, texImage.Height);
 					BitmapData data = texImage.LockBits(rc, ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-					Gl.glGenTextures(0, texture);					 // Генерируем  текстуру
+					if (texture[0] == 0)
+						Gl.glGenTextures(1, texture);					 // Генерируем  текстуру
 					Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture[0]);
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);                 // Устанавливаем параметры фильтра
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MIN_FILTER, Gl.GL_LINEAR);
@@ -835,7 +838,8 @@ namespace Tao_test
 					texImage = new Bitmap("metal1.bmp");
 					rc = new Rectangle(0, 0, texImage.Width, texImage.Height);
 					data = texImage.LockBits(rc, ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-					Gl.glGenTextures(0, texture1);					 // Генерируем  текстуру
+					if (texture1[0] == 0)
+						Gl.glGenTextures(1, texture1);					 // Генерируем  текстуру
 					Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture1[0]);
 					Gl.glTexImage2D(Gl.GL_TEXTURE_2D, 0, Gl.GL_RGB8, texImage.Width, texImage.Height, 0, Gl.GL_BGR, Gl.GL_UNSIGNED_BYTE, data.Scan0);// Создаем текстуру
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);                 // Устанавливаем параметры фильтра
@@ -848,7 +852,8 @@ namespace Tao_test
 					texImage = new Bitmap("metal2.bmp");
 					rc = new Rectangle(0, 0, texImage.Width, texImage.Height);
 					data = texImage.LockBits(rc, ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-					Gl.glGenTextures(0, texture2);					 // Генерируем  текстуру
+					if (texture2[0] == 0)
+						Gl.glGenTextures(1, texture2);					 // Генерируем  текстуру
 					Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture2[0]);
 					Gl.glTexImage2D(Gl.GL_TEXTURE_2D, 0, Gl.GL_RGB8, texImage.Width, texImage.Height, 0, Gl.GL_BGR, Gl.GL_UNSIGNED_BYTE, data.Scan0);// Создаем текстуру
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);                 // Устанавливаем параметры фильтра
@@ -861,7 +866,8 @@ namespace Tao_test
 					texImage = new Bitmap("tree2.bmp");
 					rc = new Rectangle(0, 0, texImage.Width, texImage.Height);
 					data = texImage.LockBits(rc, ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-					Gl.glGenTextures(0, texture3);					 // Генерируем  текстуру
+					if (texture3[0] == 0)
+						Gl.glGenTextures(1, texture3);					 // Генерируем  текстуру
 					Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture3[0]);
 					Gl.glTexImage2D(Gl.GL_TEXTURE_2D, 0, Gl.GL_RGB8, texImage.Width, texImage.Height, 0, Gl.GL_BGR, Gl.GL_UNSIGNED_BYTE, data.Scan0);// Создаем текстуру
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);                 // Устанавливаем параметры фильтра
@@ -874,7 +880,8 @@ namespace Tao_test
 					texImage = new Bitmap("Scale.bmp");
 					rc = new Rectangle(0, 0, texImage.Width, texImage.Height);
 					data = texImage.LockBits(rc, ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-					Gl.glGenTextures(0, texture4);					 // Генерируем  текстуру
+					if (texture4[0] == 0)
+						Gl.glGenTextures(1, texture4);					 // Генерируем  текстуру
 					Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture4[0]);
 					Gl.glTexImage2D(Gl.GL_TEXTURE_2D, 0, Gl.GL_RGB8, texImage.Width, texImage.Height, 0, Gl.GL_BGR, Gl.GL_UNSIGNED_BYTE, data.Scan0);// Создаем текстуру
 					Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAG_FILTER, Gl.GL_LINEAR);                 // Устанавливаем параметры фильтра
@@ -1036,7 +1043,7 @@ namespace Tao_test
 			Gl.glTranslatef(51, 25, 5);
 			LoadTextureIndex(1);
 			Gl.glEnable(Gl.GL_TEXTURE_2D);
-			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture1[0]);
+			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture[0]);
 			Gl.glColor3f(0.75f, 0, 0);
 			Gl.glRotatef(povorot, 0, 0, 1);
 			Gl.glEnable(Gl.GL_LIGHTING);
@@ -1140,8 +1147,6 @@ namespace Tao_test
 
 			Gl.glVertex3f(7, -1, 6);
 			Gl.glEnd();
-			if((key_touch)&&(!opusk_water))
-				povorot += 5;
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			Gl.glNormal3f(0, 0, 1);
 			Gl.glTexCoord2f(0, 0);
@@ -1191,7 +1196,7 @@ namespace Tao_test
 				Gl.glVertex3f(v, u, 0);
 			}
 			Gl.glEnd();
-			Gl.glEnable(Gl.GL_TEXTURE_2D);
+			Gl.glDisable(Gl.GL_TEXTURE_2D);
 			Gl.glDisable(Gl.GL_LIGHTING);
 			Gl.glPopMatrix();
 
@@ -1317,7 +1322,6 @@ namespace Tao_test
 		{
 			Gl.glEnable(Gl.GL_BLEND);
 			Gl.glBlendFunc(Gl.GL_SRC_ALPHA, Gl.GL_ONE_MINUS_SRC_ALPHA);
-			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 
 			if (OneAtom)
 			{
@@ -1724,7 +1728,7 @@ namespace Tao_test
 			//труба внутри трубы
 			LoadTextureIndex(1);
 			Gl.glEnable(Gl.GL_TEXTURE_2D);
-			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture1[0]);
+			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture[0]);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			x = 65;
 			Gl.glColor4f(0.867f, 0.222f, 0.03f, 1);
@@ -1995,7 +1999,7 @@ namespace Tao_test
 			//основание
 			LoadTextureIndex(2);
 			Gl.glEnable(Gl.GL_TEXTURE_2D);
-			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture2[0]);
+			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture1[0]);
 			Gl.glBegin(Gl.GL_QUADS);
 			Gl.glNormal3f(0, 0, -1);
 			Gl.glTexCoord2f(0, 0);
@@ -2339,7 +2343,7 @@ namespace Tao_test
 			//патрубок насоса
 			LoadTextureIndex(1);
 			Gl.glEnable(Gl.GL_TEXTURE_2D);
-			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture1[0]);
+			Gl.glBindTexture(Gl.GL_TEXTURE_2D, texture[0]);
 			Gl.glBegin(Gl.GL_TRIANGLE_STRIP);
 			Gl.glColor3f(0.867f, 0.222f, 0.03f);
 			for (x1 = 0; x1 <= pi * 2.0 + pi / 10.0; x1 += (float)(pi / 10.0))
@@ -2917,7 +2921,7 @@ namespace Tao_test
 
 		private void button3_Click(object sender, EventArgs e)
 		{
-			if (!tableView)
+			if (!tableView || tableForm.IsDisposed)
 			{
 
 				tableView = true;
